@@ -46,7 +46,7 @@ public class spawner : MonoBehaviour {
 				    }
 				    else 
 				    {
-					    Instantiate(goldenBall, transform.position, Quaternion.identity);
+					    Instantiate(goldenBall, pos, Quaternion.identity);
 				    }
 
                     // The next gap is 0.3 to 1 second. It is set only after a spawn, so a failed

@@ -40,6 +40,7 @@ public class Tests
             Assert.Equal(6, ball.transform.position.y);
             Assert.InRange(ball.transform.position.x, -2.5f, 2.5f);
         }
+        Assert.True(Scene.objects.Where(o => o.name == "GoldenBall(Clone)").Select(o => o.transform.position.x).Distinct().Count() > 1);
         Assert.Equal(new[] { "Baseball", "Basketball", "Football", "GoldenBall", "Soccerball" }, KindsIn600Seconds(119, 2));
         Assert.Equal(7, KindsIn600Seconds(120, 1).Length);
     }
