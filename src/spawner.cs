@@ -10,7 +10,7 @@ public class spawner : MonoBehaviour {
     public GameObject beachball;
 	
 	private float n;
-	private float basketCount;
+	private float basketRoll;
     private int rand;
 	private Vector2 pos;
 
@@ -39,8 +39,8 @@ public class spawner : MonoBehaviour {
 				
 				    // The int overload gives 0 to 9, so 8 of 10 rolls spawn the basic ball and 2
 				    // of 10 the golden one.
-				    basketCount = Random.Range(0, 10);
-				    if (basketCount < 8f)
+				    basketRoll = Random.Range(0, 10);
+				    if (basketRoll < 8f)
 				    {
 					    Instantiate(baskeball, pos, Quaternion.identity);
 				    }
